@@ -338,11 +338,6 @@ namespace KetoAnalysis
             HSLfilter.Luminance = new AForge.DoubleRange(LumL, LumH);
             HSLfilter.ApplyInPlace(bitmapData);
 
-            if (Filtered != null) Filtered.Dispose();
-            // Filtered is snapshotted before any outlines or numbers are drawn, so it holds only
-            // the filter output.
-            Filtered = (Bitmap)Source.Clone();
-
             BlobCounter blobCounter = new BlobCounter();
             blobCounter.FilterBlobs = true;
             blobCounter.MinHeight = 5;
@@ -352,6 +347,11 @@ namespace KetoAnalysis
             var blobs = blobCounter.GetObjectsInformation();
             // The bits must be unlocked before a Graphics is created on Source and drawn on.
             Source.UnlockBits(bitmapData);
+
+            if (Filtered != null) Filtered.Dispose();
+            // Filtered is snapshotted before any outlines or numbers are drawn, so it holds only
+            // the filter output.
+            Filtered = (Bitmap)Source.Clone();
 
             SimpleShapeChecker shapeChecker = new SimpleShapeChecker();
 
@@ -645,7 +645,7 @@ namespace KetoAnalysis
 
         private void CopySettingsButton_Click(object sender, EventArgs e)
         {
-            String str = "if(TryFilter(SourceBitmap, (int)" + numericUpDownHL.Value + ", " + ((int)numericUpDownHH.Value) + ", " + (double)numericUpDownSL.Value + ", " + (double)numericUpDownSH.Value + ", " + (double)numericUpDownLL.Value + ", " + (double)numericUpDownLH.Value + ", num, false))";
+            String str = "if(TryFilter((int)" + numericUpDownHL.Value + ", " + ((int)numericUpDownHH.Value) + ", " + (double)numericUpDownSL.Value + ", " + (double)numericUpDownSH.Value + ", " + (double)numericUpDownLL.Value + ", " + (double)numericUpDownLH.Value + ", num, false))";
             Clipboard.SetText(str);
         }
 
