@@ -1,6 +1,7 @@
 // Stand-in for AForge.NET, which no registry serves here: tells the shape that a blob's edge
 // points outline.
 using System.Collections.Generic;
+using System.Linq;
 using SystemMath = System.Math;
 
 namespace AForge.Math.Geometry
@@ -194,10 +195,11 @@ namespace AForge.Math.Geometry
             if (hull.Count <= 3)
                 return hull;
 
-            int far = 0;
-            for (int i = 1; i < hull.Count; i++)
-                if (Length(hull[i].X - hull[0].X, hull[i].Y - hull[0].Y) > Length(hull[far].X - hull[0].X, hull[far].Y - hull[0].Y))
-                    far = i;
+            // The split starts from two points far apart, the second the farthest from the first:
+            // on a polygon both are corners, where a hull point next to a corner may not be.
+            int start = Farthest(hull, Farthest(hull, 0));
+            hull = hull.GetRange(start, hull.Count - start).Concat(hull.GetRange(0, start)).ToList();
+            int far = Farthest(hull, 0);
 
             List<IntPoint> corners = new List<IntPoint>();
             corners.Add(hull[0]);
@@ -223,6 +225,15 @@ namespace AForge.Math.Geometry
                 corners.RemoveAt(weakest);
             }
             return corners;
+        }
+
+        static int Farthest(List<IntPoint> hull, int from)
+        {
+            int far = from;
+            for (int i = 0; i < hull.Count; i++)
+                if (Length(hull[i].X - hull[from].X, hull[i].Y - hull[from].Y) > Length(hull[far].X - hull[from].X, hull[far].Y - hull[from].Y))
+                    far = i;
+            return far;
         }
 
         /// <summary>Adds, in order, the corners strictly between hull[from] and hull[to % Count].</summary>
