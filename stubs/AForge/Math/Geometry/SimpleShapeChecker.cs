@@ -30,7 +30,7 @@ namespace AForge.Math.Geometry
         // this part of the blob's size.
         const double CornerDistortion = 0.15;
         // Every edge point must lie within this part of the blob's size, and at least
-        // MinFitDistance pixels, of the polygon's sides. It is well under a quarter of
+        // MinFitDistance pixels, of the polygon's sides. It is under a quarter of
         // CornerDistortion, so a round outline, which its corners cut by more than that, fails.
         const double FitDistortion = 0.03;
         const double MinFitDistance = 1.5;
