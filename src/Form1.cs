@@ -201,6 +201,7 @@ namespace KetoAnalysis
                 Bitmap bitmap = new Bitmap(file);
 
                 ProcessImage(bitmap, UseInputs);
+                bitmap.Dispose();
             }
         }
 
@@ -359,6 +360,7 @@ namespace KetoAnalysis
             Pen yellowPen = new Pen(Color.Yellow, 10);
             Pen greenPen = new Pen(Color.Green, 10);
             Pen bluePen = new Pen(Color.Blue, 10);
+            Font font = new Font("Tahoma", 200);
             List<AForge.IntPoint> corners;
 
             // The patch list is rebuilt from scratch on every filter attempt.
@@ -427,7 +429,7 @@ namespace KetoAnalysis
             {
                 counter++;
                 blob.Value.num = counter;
-                g.DrawString(counter.ToString(), new Font("Tahoma", 200), Brushes.White, (float)blob.Value.blob.Rectangle.Left, (float)blob.Value.blob.Rectangle.Top);
+                g.DrawString(counter.ToString(), font, Brushes.White, (float)blob.Value.blob.Rectangle.Left, (float)blob.Value.blob.Rectangle.Top);
             }
 
             if (Highlight != null) Highlight.Dispose();
@@ -437,7 +439,9 @@ namespace KetoAnalysis
             yellowPen.Dispose();
             bluePen.Dispose();
             greenPen.Dispose();
+            font.Dispose();
             g.Dispose();
+            Source.Dispose();
         }
 
         void AddBlob(Blob[] blobs, int i, BlobDeatils bd)
@@ -469,11 +473,14 @@ namespace KetoAnalysis
                     answers += "Blob " + bd.Value.num + "[" + blob.ID + "], ketone " + ketone + ", average color " + Utils.ToString(blob.ColorMean) +
                         "\r\n  combined " + ((blob.ColorMean.R + blob.ColorMean.G + blob.ColorMean.B) / 3) +
                         ", stddev" + blob.ColorStdDev +
-                        "\r\n  black " + Utils.PercentBlack(Filtered, blob) + "%, area " + blob.Area + "/" + bd.Value.percentarea + "%, " + bd.Value.details + "\r\n";
+                        "\r\n  black " + Utils.PercentBlack(Filtered, blob) + "%, area " + blob.Area + "/" + bd.Value.percentarea + ", " + bd.Value.details + "\r\n";
                 // Only the patch whose number matches the spinner is cropped from Filtered into
                 // the preview box.
                 if(bd.Value.num == (int)BlobIdToDrawNumericUpDown.Value)
+                {
+                    if (pictureBox2.Image != null) pictureBox2.Image.Dispose();
                     pictureBox2.Image = Filtered.Clone(blob.Rectangle, Filtered.PixelFormat);
+                }
             }
 
             // Interpolation assumes exactly six patches. With any other count only the count is
@@ -504,8 +511,8 @@ namespace KetoAnalysis
                     answers += InterpolateColors(rightpixel, ketones, i, blobL.ColorMean, blobR.ColorMean, AdvancedCheckBox.Checked);
                 }
 
-                // This averages a 100 by 100 pixel square around the sample's bounding-box centre.
-                // The whole square must lie inside the image for GetPixel to succeed.
+                // This averages the part of a 100 by 100 pixel square around the sample's
+                // bounding-box centre that lies inside the image.
                 Color center = AroundTheCenter(blobRight, 100);
                 answers += "\r\nInterpolate from around center " + Utils.ToString(center) + "\r\n";
                 for (int i = 0; i < ketones.Length - 1; i++)
@@ -527,12 +534,15 @@ namespace KetoAnalysis
             Int32 r = 0;
             Int32 g = 0;
             Int32 b = 0;
+            Int32 count = 0;
             for (int i = 0; i < size; i++)
             {
                 for (int j = 0; j < size; j++)
                 {
                     int X = ctrx + i - size / 2;
                     int Y = ctry + j - size / 2;
+                    if (X < 0 || Y < 0 || X >= Original.Width || Y >= Original.Height) continue;
+                    count++;
                     Color color = Original.GetPixel(X,Y);
                     r += color.R;
                     g += color.G;
@@ -542,9 +552,9 @@ namespace KetoAnalysis
 
             // Integer division truncates each channel mean. The sums cannot overflow: at most 255
             // times 10,000 pixels is 2,550,000.
-            int rmed = r/(size*size);
-            int gmed = g/(size*size);
-            int bmed = b/(size*size);
+            int rmed = r/count;
+            int gmed = g/count;
+            int bmed = b/count;
 
             return Color.FromArgb(rmed, gmed, bmed);
         }

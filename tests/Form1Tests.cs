@@ -150,6 +150,15 @@ public class Form1Tests : IDisposable
         form.Dispose();
         Start(files: Strip("five.png", Chart.Take(5).ToArray()));
         Assert.Equal("got 5 patches, needed 6", Results);
+
+        // A sample at the right edge, x 1104 to 1199: the 100 pixel square around its centre,
+        // x 1102 to 1201, is averaged over the 98 columns inside the image, 2 of them background.
+        form.Dispose();
+        Start(files: Strip("edge.png", Chart.Take(5).ToArray(), g =>
+        {
+            using (Brush brush = new SolidBrush(Chart[5])) g.FillRectangle(brush, 1104, 95, 96, 110);
+        }));
+        Assert.Contains("Interpolate from around center R=215, G=117, B=157\r\n", Results);
     }
 
     [Fact]
