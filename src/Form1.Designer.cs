@@ -303,7 +303,7 @@ namespace KetoAnalysis
             0,
             0,
             0});
-            this.BlobIdToDrawNumericUpDown.ValueChanged += new System.EventHandler(this.numericUpDown7_ValueChanged);
+            this.BlobIdToDrawNumericUpDown.ValueChanged += new System.EventHandler(this.BlobIdToDrawNumericUpDown_ValueChanged);
             // 
             // pictureBox2
             // 
@@ -325,7 +325,7 @@ namespace KetoAnalysis
             this.ShowAllPolyCheckbox.TabIndex = 27;
             this.ShowAllPolyCheckbox.Text = "Show All Polygons";
             this.ShowAllPolyCheckbox.UseVisualStyleBackColor = true;
-            this.ShowAllPolyCheckbox.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.ShowAllPolyCheckbox.CheckedChanged += new System.EventHandler(this.ShowAllPolyCheckbox_CheckedChanged);
             // 
             // DeepSearchButton
             // 
@@ -379,7 +379,7 @@ namespace KetoAnalysis
             0,
             0,
             65536});
-            this.numericUpDownLH.ValueChanged += new System.EventHandler(this.numericUpDown2_ValueChanged);
+            this.numericUpDownLH.ValueChanged += new System.EventHandler(this.FilterNumericUpDown_ValueChanged);
             // 
             // numericUpDownLL
             // 
@@ -403,7 +403,7 @@ namespace KetoAnalysis
             0,
             0,
             65536});
-            this.numericUpDownLL.ValueChanged += new System.EventHandler(this.numericUpDown2_ValueChanged);
+            this.numericUpDownLL.ValueChanged += new System.EventHandler(this.FilterNumericUpDown_ValueChanged);
             // 
             // numericUpDownSH
             // 
@@ -427,7 +427,7 @@ namespace KetoAnalysis
             0,
             0,
             0});
-            this.numericUpDownSH.ValueChanged += new System.EventHandler(this.numericUpDown2_ValueChanged);
+            this.numericUpDownSH.ValueChanged += new System.EventHandler(this.FilterNumericUpDown_ValueChanged);
             // 
             // numericUpDownSL
             // 
@@ -451,7 +451,7 @@ namespace KetoAnalysis
             0,
             0,
             65536});
-            this.numericUpDownSL.ValueChanged += new System.EventHandler(this.numericUpDown2_ValueChanged);
+            this.numericUpDownSL.ValueChanged += new System.EventHandler(this.FilterNumericUpDown_ValueChanged);
             // 
             // numericUpDownHH
             // 
@@ -474,7 +474,7 @@ namespace KetoAnalysis
             0,
             0,
             0});
-            this.numericUpDownHH.ValueChanged += new System.EventHandler(this.numericUpDown2_ValueChanged);
+            this.numericUpDownHH.ValueChanged += new System.EventHandler(this.FilterNumericUpDown_ValueChanged);
             // 
             // numericUpDownHL
             // 
@@ -497,7 +497,7 @@ namespace KetoAnalysis
             0,
             0,
             0});
-            this.numericUpDownHL.ValueChanged += new System.EventHandler(this.numericUpDown2_ValueChanged);
+            this.numericUpDownHL.ValueChanged += new System.EventHandler(this.FilterNumericUpDown_ValueChanged);
             // 
             // groupBox2
             // 

@@ -182,7 +182,7 @@ namespace KetoAnalysis
         /// All six filter spinners share this handler. It reprocesses with the spinner values
         /// unless TryFilter is the one setting them.
         /// </summary>
-        private void numericUpDown2_ValueChanged(object sender, EventArgs e)
+        private void FilterNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             if(!InUpdate)
             {
@@ -669,13 +669,13 @@ namespace KetoAnalysis
             TryAllCombinations();
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void ShowAllPolyCheckbox_CheckedChanged(object sender, EventArgs e)
         {
             if (!InUpdate)
                 ProcessAllFiles(true);
         }
 
-        private void numericUpDown7_ValueChanged(object sender, EventArgs e)
+        private void BlobIdToDrawNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             if (!InUpdate)
                 ProcessAllFiles(true);
