@@ -29,7 +29,7 @@ namespace KetoAnalysis
             public Blob blob;
             public String details;
             public bool good;
-            public double percentarea;
+            public double areafraction;
         };
         /// <summary>
         /// The key is the blob's left x plus a small offset, which keeps the patches in
@@ -366,10 +366,10 @@ namespace KetoAnalysis
             // The patch list is rebuilt from scratch on every filter attempt.
             ColorPatchesLeftToRight.Clear();
 
-            // percentageminsize is a fraction of the image area, not a percent. On a 4000 by 3000
-            // image (12,000,000 pixels), a blob must exceed 24,000 pixels to count.
+            // On a 4000 by 3000 image (12,000,000 pixels), a blob must exceed 24,000 pixels to
+            // count.
             Double ImageArea = Original.Height * Original.Width;
-            Double percentageminsize = .002;
+            Double minareafraction = .002;
             // This is compared against PercentBlack, which the report prints as a percent.
             Double percentageblackmax = 30;
 
@@ -380,7 +380,7 @@ namespace KetoAnalysis
                 info += "Type " + shapeChecker.CheckShapeType(edgePoints);
 
                 Double Area = blobs[i].Area;
-                Double AreaPercentage = Math.Round(Area / ImageArea, 10);
+                Double AreaFraction = Math.Round(Area / ImageArea, 10);
 
                 double BlackPercentage = Utils.PercentBlack(Filtered, blobs[i]);
 
@@ -390,13 +390,13 @@ namespace KetoAnalysis
                     info += ", corners " + corners.Count;
                     // Only convex four-corner shapes that are large enough and not too dark are
                     // accepted as good patches, outlined in yellow.
-                    if (corners.Count == 4 && AreaPercentage>percentageminsize && BlackPercentage<percentageblackmax)
+                    if (corners.Count == 4 && AreaFraction>minareafraction && BlackPercentage<percentageblackmax)
                     {
                         BlobDeatils bd = new BlobDeatils();
                         bd.blob = blobs[i];
                         bd.details = info;
                         bd.good = true;
-                        bd.percentarea = AreaPercentage;
+                        bd.areafraction = AreaFraction;
                         AddBlob(blobs, i, bd);
                         g.DrawPolygon(yellowPen, Utils.ToPointsArray(corners));
                     }
@@ -405,12 +405,12 @@ namespace KetoAnalysis
                 {
                     // Non-convex blobs that pass the size and darkness tests are still kept as
                     // patches, marked not good, so they count toward the six.
-                    if (AreaPercentage > percentageminsize && BlackPercentage < percentageblackmax)
+                    if (AreaFraction > minareafraction && BlackPercentage < percentageblackmax)
                     {
                         BlobDeatils bd = new BlobDeatils();
                         bd.blob = blobs[i];
                         bd.details = info;
-                        bd.percentarea = AreaPercentage;
+                        bd.areafraction = AreaFraction;
                         bd.good = false;
                         AddBlob(blobs, i, bd);
                         g.DrawPolygon(bluePen, Utils.ToPointsArray(corners));
@@ -473,7 +473,7 @@ namespace KetoAnalysis
                     answers += "Blob " + bd.Value.num + "[" + blob.ID + "], ketone " + ketone + ", average color " + Utils.ToString(blob.ColorMean) +
                         "\r\n  combined " + ((blob.ColorMean.R + blob.ColorMean.G + blob.ColorMean.B) / 3) +
                         ", stddev" + blob.ColorStdDev +
-                        "\r\n  black " + Utils.PercentBlack(Filtered, blob) + "%, area " + blob.Area + "/" + bd.Value.percentarea + ", " + bd.Value.details + "\r\n";
+                        "\r\n  black " + Utils.PercentBlack(Filtered, blob) + "%, area " + blob.Area + "/" + bd.Value.areafraction + ", " + bd.Value.details + "\r\n";
                 // Only the patch whose number matches the spinner is cropped from Filtered into
                 // the preview box.
                 if(bd.Value.num == (int)BlobIdToDrawNumericUpDown.Value)
