@@ -305,8 +305,8 @@ namespace KetoAnalysis
                 // every file with the control values. The flag stops that re-entry while this
                 // filter's values are copied in.
                 InUpdate = true;
-                numericUpDownHL.Value = (decimal)HueL;
-                numericUpDownHH.Value = (decimal)HueH;
+                numericUpDownHL.Value = HueL;
+                numericUpDownHH.Value = HueH;
                 numericUpDownSL.Value = (decimal)SatL;
                 numericUpDownSH.Value = (decimal)SatH;
                 numericUpDownLL.Value = (decimal)LumL;
@@ -379,8 +379,7 @@ namespace KetoAnalysis
                 List<AForge.IntPoint> edgePoints = blobCounter.GetBlobsEdgePoints(blobs[i]);
                 info += "Type " + shapeChecker.CheckShapeType(edgePoints);
 
-                Double Area = blobs[i].Area;
-                Double AreaFraction = Math.Round(Area / ImageArea, 10);
+                Double AreaFraction = Math.Round(blobs[i].Area / ImageArea, 10);
 
                 double BlackPercentage = Utils.PercentBlack(Filtered, blobs[i]);
 
@@ -429,7 +428,7 @@ namespace KetoAnalysis
             {
                 counter++;
                 blob.Value.num = counter;
-                g.DrawString(counter.ToString(), font, Brushes.White, (float)blob.Value.blob.Rectangle.Left, (float)blob.Value.blob.Rectangle.Top);
+                g.DrawString(counter.ToString(), font, Brushes.White, blob.Value.blob.Rectangle.Left, blob.Value.blob.Rectangle.Top);
             }
 
             if (Highlight != null) Highlight.Dispose();
@@ -552,11 +551,7 @@ namespace KetoAnalysis
 
             // Integer division truncates each channel mean. The sums cannot overflow: at most 255
             // times 10,000 pixels is 2,550,000.
-            int rmed = r/count;
-            int gmed = g/count;
-            int bmed = b/count;
-
-            return Color.FromArgb(rmed, gmed, bmed);
+            return Color.FromArgb(r/count, g/count, b/count);
         }
 
         String InterpolateColors(Color sample, double[] ketones, int i, Color left, Color right, bool advanced)
@@ -655,8 +650,7 @@ namespace KetoAnalysis
 
         private void CopySettingsButton_Click(object sender, EventArgs e)
         {
-            String str = "if(TryFilter((int)" + numericUpDownHL.Value + ", " + ((int)numericUpDownHH.Value) + ", " + (double)numericUpDownSL.Value + ", " + (double)numericUpDownSH.Value + ", " + (double)numericUpDownLL.Value + ", " + (double)numericUpDownLH.Value + ", num, false))";
-            Clipboard.SetText(str);
+            Clipboard.SetText("if(TryFilter((int)" + numericUpDownHL.Value + ", " + ((int)numericUpDownHH.Value) + ", " + (double)numericUpDownSL.Value + ", " + (double)numericUpDownSH.Value + ", " + (double)numericUpDownLL.Value + ", " + (double)numericUpDownLH.Value + ", num, false))");
         }
 
         private void ShallowButton_Click(object sender, EventArgs e)
